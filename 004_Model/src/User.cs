@@ -1,0 +1,8 @@
+namespace Model
+{
+    public class User
+    {
+        public int ID { get; set; }
+        public string Username { get; set; }
+    }
+}

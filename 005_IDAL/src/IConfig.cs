@@ -1,0 +1,8 @@
+namespace IDAL
+{
+    public interface IConfig
+    {
+        Model.Config GetConfig();
+        int UpdateConfig(Model.Config config);
+    }
+}

@@ -1,0 +1,8 @@
+namespace IDAL
+{
+    public interface IVersion
+    {
+        Model.Version GetVersion();
+        int UpdateVersion(Model.Version ver);
+    }
+}
