@@ -19,7 +19,9 @@ namespace Tests
 
         private static int AddExpress(string name)
         {
-            return Database.Query<int>("INSERT INTO Express (Name) VALUES (@name); SELECT last_insert_rowid()", new { name }).Single();
+            BLL.Express expresses = new BLL.Express();
+            Assert.True(expresses.AddExpress(new Model.Express { Name = name }));
+            return expresses.GetExpressByName(name).ID;
         }
 
         [Fact]

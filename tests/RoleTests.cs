@@ -55,8 +55,8 @@ namespace Tests
             Assert.True(roles.AddRole(new Model.Role { Name = "Rights clerk" }, new[] { level.ToString() }));
             Model.Role role = roles.GetRoleByName("Rights clerk");
             Assert.False(roles.IsRoleHaveUser(role));
-            Model.User user = new Model.User { ID = Database.Query<int>("INSERT INTO [User] (Username) VALUES ('rights.user'); SELECT last_insert_rowid()").Single() };
-            Database.Query<int>("INSERT INTO UserInRole (UserID, RoleID) VALUES (@userID, @roleID)", new { userID = user.ID, roleID = role.ID });
+            Assert.True(new BLL.User().AddUser(new Model.User { Username = "rights.user" }, new[] { role.ID.ToString() }));
+            Model.User user = new BLL.User().GetUserByUsername("rights.user");
             Assert.Equal(new[] { "Rights clerk" }, roles.GetRolesFromUser(user).Select(r => r.Name));
             Assert.True(roles.IsUserInLevel(user, level));
             Assert.False(roles.IsUserInLevel(user, other));

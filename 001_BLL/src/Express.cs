@@ -1,8 +1,10 @@
+using System.Collections.Generic;
+using System.Linq;
+
 namespace BLL
 {
     /// <summary>
-    /// Business rules for delivery companies. Every method here returns a fixed value and never
-    /// reaches the data layer.
+    /// Business rules for delivery companies, passed through to DAL.Express.
     /// </summary>
     public class Express
     {
@@ -12,8 +14,15 @@ namespace BLL
         /// <returns></returns>
         public Model.GridModel GetExpressList()
         {
-            // Always returns null, so callers binding a grid must handle a missing model.
-            return null;
+            Model.GridModel gridmodel = new Model.GridModel();
+            List<Model.Express> list = DAL.Express.GetExpressList();
+            gridmodel.total = list.Count;
+            gridmodel.rows = list.Select(m => new
+            {
+                ID = m.ID,
+                Name = m.Name
+            });
+            return gridmodel;
         }
 
         /// <summary>
@@ -23,8 +32,7 @@ namespace BLL
         /// <returns></returns>
         public Model.Express GetExpressByID(int ID)
         {
-            // Always returns null for any ID, including IDs that are zero or negative.
-            return null;
+            return DAL.Express.GetExpressByID(ID);
         }
 
         /// <summary>
@@ -34,7 +42,7 @@ namespace BLL
         /// <returns></returns>
         public Model.Express GetExpressByName(string name)
         {
-            return null;
+            return DAL.Express.GetExpressByName(name);
         }
 
         /// <summary>
@@ -44,8 +52,7 @@ namespace BLL
         /// <returns></returns>
         public bool AddExpress(Model.Express express)
         {
-            // Always reports success, whatever is passed in, including null.
-            return true;
+            return DAL.Express.AddExpress(express) > 0 ? true : false;
         }
 
         /// <summary>
@@ -55,7 +62,7 @@ namespace BLL
         /// <returns></returns>
         public bool UpdateExpress(Model.Express express)
         {
-            return true;
+            return DAL.Express.UpdateExpress(express) > 0 ? true : false;
         }
 
         /// <summary>
@@ -65,7 +72,7 @@ namespace BLL
         /// <returns></returns>
         public bool DeleteExpress(int ID)
         {
-            return true;
+            return DAL.Express.DeleteExpress(ID) > 0 ? true : false;
         }
 
         /// <summary>
@@ -76,9 +83,7 @@ namespace BLL
         /// <returns></returns>
         public bool IsHaveSameName(string name, int ID)
         {
-            // Always returns true, so a caller that treats true as "name taken" rejects every
-            // name.
-            return true;
+            return DAL.Express.IsHaveSameName(name, ID);
         }
 
         /// <summary>
@@ -88,9 +93,7 @@ namespace BLL
         /// <returns></returns>
         public bool ExpressIsHaveOrder(int ID)
         {
-            // Always returns true, so a caller that blocks deletion while orders exist blocks
-            // every company.
-            return true;
+            return DAL.Express.ExpressIsHaveOrder(ID);
         }
     }
 }

@@ -1,7 +1,9 @@
+using System.Linq;
+
 namespace BLL
 {
     /// <summary>
-    /// Business rules for users. Every method returns a fixed value and ignores its arguments.
+    /// Business rules for users, passed through to DAL.User.
     /// </summary>
     public class User
     {
@@ -14,8 +16,14 @@ namespace BLL
         /// <returns></returns>
         public Model.GridModel GetUserList(int page, int rows, string keyword)
         {
-            // Always returns null, whatever the page, row count or keyword.
-            return null;
+            Model.GridModel gridmodel = new Model.GridModel();
+            gridmodel.total = DAL.User.GetUserListCount(keyword);
+            gridmodel.rows = DAL.User.GetUserList(page, rows, keyword).Select(m => new
+            {
+                ID = m.ID,
+                Username = m.Username
+            });
+            return gridmodel;
         }
 
         /// <summary>
@@ -25,8 +33,7 @@ namespace BLL
         /// <returns></returns>
         public Model.User GetUserByUsername(string username)
         {
-            // Always returns null, so a login lookup that relies on this finds no user.
-            return null;
+            return DAL.User.GetUserByUsername(username);
         }
 
         /// <summary>
@@ -36,7 +43,7 @@ namespace BLL
         /// <returns></returns>
         public Model.User GetUserByID(int ID)
         {
-            return null;
+            return DAL.User.GetUserByID(ID);
         }
 
         /// <summary>
@@ -47,9 +54,7 @@ namespace BLL
         /// <returns></returns>
         public bool AddUser(Model.User user, string[] roles)
         {
-            // Always reports success; neither the user nor the roles array is read, so a null
-            // roles array is accepted.
-            return true;
+            return DAL.User.AddUser(user, roles);
         }
 
         /// <summary>
@@ -60,8 +65,7 @@ namespace BLL
         /// <returns></returns>
         public bool UpdateUser(Model.User user, string[] roles)
         {
-            // Always reports success; the roles are not read.
-            return true;
+            return DAL.User.UpdateUser(user, roles);
         }
 
         /// <summary>
@@ -71,7 +75,7 @@ namespace BLL
         /// <returns></returns>
         public bool DeleteUser(int ID)
         {
-            return true;
+            return DAL.User.DeleteUser(ID) > 0 ? true : false;
         }
     }
 }
