@@ -5,7 +5,7 @@ CREATE TABLE IF NOT EXISTS Level (ID INTEGER PRIMARY KEY AUTOINCREMENT, Name TEX
 CREATE TABLE IF NOT EXISTS [Order] (ID INTEGER PRIMARY KEY AUTOINCREMENT, OutTradeNo TEXT, Status INTEGER, Token TEXT,
     Company INTEGER, CompanyName TEXT, Passengerphone TEXT, Passenger TEXT, Departurephone TEXT, Departure TEXT,
     Departureadcode TEXT, Approach TEXT, Destinationadcode TEXT, Destination TEXT, StartDate TEXT, EndDate TEXT,
-    Month INTEGER, Express INTEGER, Expresscode TEXT, Amount NUMERIC, Account TEXT, Distributiontype INTEGER,
+    Month INTEGER, Express INTEGER, Expresscode TEXT, Amount REAL, Account TEXT, Distributiontype INTEGER,
     Createtime TEXT, Ordertime TEXT, Paytime TEXT, Remarks TEXT);
 CREATE TABLE IF NOT EXISTS Role (ID INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT);
 CREATE TABLE IF NOT EXISTS RoleInLevel (RoleID INTEGER, LevelID INTEGER);

@@ -48,8 +48,8 @@ namespace Tests
         {
             DateTime march = new DateTime(2025, 3, 1);
             foreach (Model.Order order in new[] {
-                new Model.Order { OutTradeNo = "F-1", Status = 1, Passenger = "Ann Filter", Createtime = march },
-                new Model.Order { OutTradeNo = "F-2", Status = 3, Passenger = "Ann Filter", Createtime = march.AddDays(30) },
+                new Model.Order { OutTradeNo = "F-1", Status = 1, Passenger = "Ann Filter", Createtime = march, Amount = 9m },
+                new Model.Order { OutTradeNo = "F-2", Status = 3, Passenger = "Ann Filter", Createtime = march.AddDays(30), Amount = 2.5m },
                 new Model.Order { OutTradeNo = "F-3", Status = 2, Passenger = "Ann Filter", Createtime = march.AddDays(2) },
                 new Model.Order { OutTradeNo = "F-4", Status = 1, Passenger = "Ann Filter", Createtime = march.AddDays(40) },
                 new Model.Order { OutTradeNo = "F-5", Status = 3, Passenger = "Bob", Departure = "Ann Filter", Createtime = march },
