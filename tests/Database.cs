@@ -15,7 +15,6 @@ namespace Tests
     {
         public Database()
         {
-            SqliteConnection.ClearAllPools();
             File.Delete(new SqliteConnectionStringBuilder(ConnectionInfo.GetAccessConnectionString()).DataSource);
         }
 
