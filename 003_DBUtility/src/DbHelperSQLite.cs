@@ -6,6 +6,8 @@ namespace DBUtility
 {
     public class DbHelperSQLite
     {
+        private static readonly string Schema = ReadSchema();
+
         /// <summary>
         /// 打开数据库连接, 并建好缺少的表
         /// </summary>
@@ -13,14 +15,21 @@ namespace DBUtility
         {
             SqliteConnection conn = new SqliteConnection(ConnectionInfo.GetAccessConnectionString());
             conn.Open();
-            using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("schema.sql"))
-            using (StreamReader reader = new StreamReader(stream))
             using (SqliteCommand cmd = conn.CreateCommand())
             {
-                cmd.CommandText = reader.ReadToEnd();
+                cmd.CommandText = Schema;
                 cmd.ExecuteNonQuery();
             }
             return conn;
+        }
+
+        private static string ReadSchema()
+        {
+            using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("schema.sql"))
+            using (StreamReader reader = new StreamReader(stream))
+            {
+                return reader.ReadToEnd();
+            }
         }
     }
 }
