@@ -7,6 +7,8 @@ namespace SQLiteDAL
 {
     public class Role : IDAL.IRole
     {
+        private const string InsertLink = "INSERT INTO RoleInLevel (RoleID, LevelID) VALUES (@roleID, @levelID)";
+
         public List<Model.Role> GetRolesFromUser(int userID)
         {
             return Db.Query<Model.Role>("SELECT Role.* FROM Role JOIN UserInRole ON UserInRole.RoleID = Role.ID WHERE UserInRole.UserID = @userID ORDER BY Role.ID", new { userID });
@@ -75,7 +77,7 @@ namespace SQLiteDAL
 
         public bool AddRoleToLevel(Model.Role role, int level)
         {
-            return Db.Execute("INSERT INTO RoleInLevel (RoleID, LevelID) VALUES (@ID, @level)", new { role.ID, level }) > 0;
+            return Db.Execute(InsertLink, new { roleID = role.ID, levelID = level }) > 0;
         }
 
         public int IsRoleHaveUser(Model.Role role)
@@ -90,8 +92,7 @@ namespace SQLiteDAL
 
         private static void AddLevels(IDbConnection conn, int roleID, string[] levels)
         {
-            conn.Execute("INSERT INTO RoleInLevel (RoleID, LevelID) VALUES (@roleID, @levelID)",
-                levels.Select(level => new { roleID, levelID = int.Parse(level) }));
+            conn.Execute(InsertLink, levels.Select(level => new { roleID, levelID = int.Parse(level) }));
         }
     }
 }
