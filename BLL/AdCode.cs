@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System.Linq;
 
 namespace BLL
@@ -39,8 +38,7 @@ namespace BLL
         /// <returns></returns>
         public int GetAdCodeListCount(string keyword)
         {
-            int adCode = DAL.AdCode.GetAdCodeListCount(keyword);
-            return adCode;
+            return DAL.AdCode.GetAdCodeListCount(keyword);
         }
 
         /// <summary>

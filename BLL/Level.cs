@@ -25,9 +25,7 @@ namespace BLL
             TreeModel levelText = new TreeModel();
             levelText.id = level.ID;
             levelText.text = level.Name;
-            List<Model.Level> levelChild = DAL.Level.GetChildLevel(level.ID);
-            var childdarray = GetChildLevel(levelChild, RoleID).ToArray();
-            levelText.children = childdarray;
+            levelText.children = GetChildLevel(DAL.Level.GetChildLevel(level.ID), RoleID).ToArray();
             // split is 1 when the role is linked to this level and 0 when it is not. The full link
             // list is fetched again for every node.
             levelText.property = DAL.Role.GetLevelList().Count(x => x.RoleID == RoleID && x.LevelID == level.ID) == 0 ? new { split = 0 } : new { split = 1 };

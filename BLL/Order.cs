@@ -79,8 +79,7 @@ namespace BLL
             for(int m=0;m<status.Count();m++){
                 i=i+(int)Math.Pow(2,status[m]);            
             }
-            int orderCount = DAL.Order.GetOrderListCount(i, stime, etime, x, keyword);
-            return orderCount;
+            return DAL.Order.GetOrderListCount(i, stime, etime, x, keyword);
         }
 
         /// <summary>

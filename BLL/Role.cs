@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,8 +18,7 @@ namespace BLL
         public List<Model.Role> GetRolesFromUser(Model.User user)
         {
             // A null user throws here, because its ID is read before any call.
-            List<Model.Role> list = DAL.Role.GetRolesFromUser(user.ID);
-            return list;
+            return DAL.Role.GetRolesFromUser(user.ID);
         }
 
         /// <summary>
@@ -32,8 +30,7 @@ namespace BLL
         public bool IsUserInLevel(Model.User user, int level)
         {
             // Checks the user's rights for one department level by user ID. A null user throws.
-            bool isUserInL = DAL.Role.IsUserInLevel(user.ID, level);
-            return isUserInL;
+            return DAL.Role.IsUserInLevel(user.ID, level);
         }
 
         /// <summary>
@@ -84,8 +81,7 @@ namespace BLL
         /// <returns></returns>
         public bool AddRole(Model.Role role, string[] levels)
         {
-            bool result = DAL.Role.AddRole(role, levels);
-            return result;
+            return DAL.Role.AddRole(role, levels);
         }
 
         /// <summary>
@@ -98,8 +94,7 @@ namespace BLL
         {
             // Passes the role and roleid on, so the data layer can leave out the role being edited
             // when it checks names.
-            bool result = DAL.Role.IsHaveSaveName(role, roleid);
-            return result;
+            return DAL.Role.IsHaveSaveName(role, roleid);
         }
 
         /// <summary>
@@ -110,8 +105,7 @@ namespace BLL
         /// <returns></returns>
         public bool UpdateRole(Model.Role role, string[] levels)
         {
-            bool result = DAL.Role.UpdateRole(role, levels);
-            return result;
+            return DAL.Role.UpdateRole(role, levels);
         }
 
         /// <summary>
@@ -132,8 +126,7 @@ namespace BLL
         /// <returns></returns>
         public bool DeleteRole(Model.Role role)
         {
-            bool result = DAL.Role.DeleteRole(role);
-            return result;
+            return DAL.Role.DeleteRole(role);
         }
 
         /// <summary>
@@ -144,8 +137,7 @@ namespace BLL
         /// <returns></returns>
         public bool AddRoleToLevel(Model.Role role, int level)
         {
-            bool result = DAL.Role.AddRoleToLevel(role, level);
-            return result;
+            return DAL.Role.AddRoleToLevel(role, level);
         }
 
         /// <summary>
@@ -156,8 +148,7 @@ namespace BLL
         public bool IsRoleHaveUser(Model.Role role)
         {
             // Any positive count of linked users means the role is in use.
-            bool result = DAL.Role.IsRoleHaveUser(role) > 0 ? true : false;
-            return result;
+            return DAL.Role.IsRoleHaveUser(role) > 0 ? true : false;
         }
 
         /// <summary>
@@ -168,8 +159,7 @@ namespace BLL
         public bool DeleteRoleInLevel(Model.Role role)
         {
             // Removes only the role's level links; the role itself stays.
-            bool result = DAL.Role.DeleteRoleInLevel(role);
-            return result;
+            return DAL.Role.DeleteRoleInLevel(role);
         }
     }
 }
