@@ -22,14 +22,14 @@ namespace BLL
 
         public TreeModel GetLevelObj(Model.Level level, int RoleID)
         {
-            TreeModel levelText = new TreeModel();
-            levelText.id = level.ID;
-            levelText.text = level.Name;
-            levelText.children = GetChildLevel(DAL.Level.GetChildLevel(level.ID), RoleID).ToArray();
+            TreeModel node = new TreeModel();
+            node.id = level.ID;
+            node.text = level.Name;
+            node.children = GetChildLevel(DAL.Level.GetChildLevel(level.ID), RoleID).ToArray();
             // split is 1 when the role is linked to this level and 0 when it is not. The full link
             // list is fetched again for every node.
-            levelText.property = DAL.Role.GetLevelList().Count(x => x.RoleID == RoleID && x.LevelID == level.ID) == 0 ? new { split = 0 } : new { split = 1 };
-            return levelText;
+            node.property = DAL.Role.GetLevelList().Count(x => x.RoleID == RoleID && x.LevelID == level.ID) == 0 ? new { split = 0 } : new { split = 1 };
+            return node;
         }
 
         /// <summary>

@@ -59,27 +59,27 @@ namespace BLL
         /// <returns></returns>
         public int GetOrderListCount(int[] status, DateTime? stime, DateTime? etime, string qtype, string keyword)
         {
-            int x=0;
+            int qtypeCode=0;
             // Maps the search field to a numeric code from 1 to 7. Any other value, including
             // null, leaves 0.
             switch(qtype){
-                case "Order.OutTradeNo":x=1;break;
-                case "Order.Passenger":x=2;break;
-                case "Order.Departure":x=3;break;
-                case "Order.Approach":x=4;break;
-                case "Order.Destination":x=5;break;
-                case "Order.Expresscode":x=6;break;
-                case "Order.Remarks":x=7;break;
+                case "Order.OutTradeNo":qtypeCode=1;break;
+                case "Order.Passenger":qtypeCode=2;break;
+                case "Order.Departure":qtypeCode=3;break;
+                case "Order.Approach":qtypeCode=4;break;
+                case "Order.Destination":qtypeCode=5;break;
+                case "Order.Expresscode":qtypeCode=6;break;
+                case "Order.Remarks":qtypeCode=7;break;
 
             }
-            int i=0;
+            int statusMask=0;
             // Builds a status bitmask as the sum of 2^status, so {1, 3} gives 2 + 8 = 10. A null
             // array throws. A repeated status is added twice, so {1, 1} gives 4, the same as {2}.
             // A status of 31 or more overflows int.
             for(int m=0;m<status.Count();m++){
-                i=i+(int)Math.Pow(2,status[m]);            
+                statusMask=statusMask+(int)Math.Pow(2,status[m]);            
             }
-            return DAL.Order.GetOrderListCount(i, stime, etime, x, keyword);
+            return DAL.Order.GetOrderListCount(statusMask, stime, etime, qtypeCode, keyword);
         }
 
         /// <summary>
