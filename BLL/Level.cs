@@ -45,7 +45,7 @@ namespace BLL
                         text = child.Name,
                         children = DAL.Level.GetChildLevel(child.ID).Select(m2 => GetLevelObj(m2, RoleID)).ToArray(),
                         property = DAL.Role.GetLevelList().Count(x => x.RoleID == RoleID && x.LevelID == child.ID) == 0 ? new { split = 0 } : new { split = 1 }
-                    }).ToList<TreeModel>();
+                    }).ToList();
         }
     }
 }

@@ -44,7 +44,7 @@ namespace BLL
             // two can differ if roles change in between.
             gridmodel.total = DAL.Role.GetRoleList().Count();
             // Only ID and Name reach the grid. IsHaveManager does not affect the result.
-            gridmodel.rows = DAL.Role.GetRoleList().Where(m => true).Select(m => new
+            gridmodel.rows = DAL.Role.GetRoleList().Select(m => new
             {
                 ID = m.ID,
                 Name = m.Name
